@@ -124,6 +124,7 @@ namespace Ass {
                         isinmission = true;
                     }
                 } else {
+                    text3 = false;
                     // Abort is offered only at the contact and only during a mission; the 10
                     // second wait keeps the same key press from reopening the accept prompt at
                     // once.

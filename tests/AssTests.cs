@@ -40,6 +40,11 @@ namespace Tests {
             Assert.True(At(lines, Greeting) >= 4000);
         }
         [Fact]
+        public void GreetingStopsWhenThePlayerWalksAway() {
+            string[] lines = Play("wait 4000\ngoto -259 702 2\nwait 100\ngoto -259 720 2\nwait 100\ngoto -259 702 2\nwait 100\n");
+            Assert.Equal(2, lines.Count(l => l.EndsWith(" " + Greeting)));
+        }
+        [Fact]
         public void AcceptingGivesAnAreaOnAStreetNodeNamedInTheBriefing() {
             string[] lines = Play("street 500 700 2 Main Street\nstreet -600 1500 2 Oak Lane\nzone -259 701 2 5000 MIDTOWN\n" + Accept);
             Assert.Contains(lines, l => l.EndsWith(" blip 2 named Assasination Area"));
