@@ -134,6 +134,11 @@ namespace Ass {
                             blip_area.Delete();
                             isinmission = false;
                             t_selected = false;
+                            selected = false;
+                            firstime = true;
+                            if (Exists(brum)) {
+                                brum.NoLongerNeeded();
+                            }
                             if (Exists(blip_target)) {
                                 blip_target.Delete();
                             }
