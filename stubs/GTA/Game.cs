@@ -92,7 +92,12 @@ namespace GTA {
                     ped.Gender = (Gender)Enum.Parse(typeof(Gender), w[2]);
                     ped.PedType = (PedType)Enum.Parse(typeof(PedType), w[3]);
                     break;
-                case "drive": player.Character.vehicle = new Vehicle { Speed = Number(w[1]) }; break;
+                case "drive":
+                    if (player.Character.vehicle == null) {
+                        player.Character.vehicle = new Vehicle();
+                    }
+                    player.Character.vehicle.Speed = Number(w[1]);
+                    break;
                 case "walk": player.Character.vehicle = null; break;
                 case "board": ped.vehicle = new Vehicle(); break;
                 case "remove": ped.Delete(); break;
