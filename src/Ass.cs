@@ -153,8 +153,8 @@ namespace Ass {
                 // random 10 to 20 second delay, and only while no target is chosen yet.
                 if (Player.Character.Position.DistanceTo(area) < 60f && isinmission && !t_selected) {
                     Wait(rand.Next(10000, 20000));
-                    // The player must be stopped in a vehicle before the briefing; the vehicle is
-                    // then frozen and unfrozen once the call ends.
+                    // The player must stop or leave the vehicle before the briefing; a vehicle still
+                    // held is then frozen and unfrozen once the call ends.
                     if (Player.Character.isInVehicle() && Player.Character.CurrentVehicle.Speed > 0f) {
                         {
                             do {
@@ -162,7 +162,9 @@ namespace Ass {
                                 Game.DisplayText("Stop the vehicle");
                             } while (!(!Player.Character.isInVehicle() || Player.Character.CurrentVehicle.Speed <= 0f));
                         }
-                        Player.Character.CurrentVehicle.FreezePosition = true;
+                        if (Exists(Player.Character.CurrentVehicle)) {
+                            Player.Character.CurrentVehicle.FreezePosition = true;
+                        }
                     }
                     {
                         // Selecting clears target whenever no usable pedestrian is found, so this
