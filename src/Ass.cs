@@ -65,6 +65,8 @@ namespace Ass {
                     if (Game.isGameKeyPressed(GameKey.Action)) {
                         Player.CanControlCharacter = false;
                         text3 = false;
+                        // The last contract's target is dropped so Selecting cannot hand it back.
+                        target = null;
                         // Path nodes are loaded so the pavement and street lookups below can
                         // resolve positions far from the player; they are unloaded again once the
                         // search ends.

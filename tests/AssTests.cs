@@ -109,7 +109,7 @@ namespace Tests {
         [Fact]
         public void AfterAnAbortTheNextContractChoosesANewTarget() {
             string[] lines = Play(Map + Accept + Target + "goto -259 702 2\nwait 100\nkey Action\nwait 12000\nkey Action\nwait 16000\n"
-                + "goto 450 700 2\nped M_Y_NEW Male CivMale 450 740 2\nwait 30000\n");
+                + "goto 450 700 2\nwait 21000\nped M_Y_NEW Male CivMale 450 740 2\nwait 30000\n");
             Assert.Contains(lines, l => l.EndsWith(" made at 450 740 2"));
         }
     }
