@@ -75,7 +75,7 @@ namespace Tests {
             Assert.True(At(lines, "draw Contact: Your target is a cop. Pay Attention") > 0);
             Assert.InRange(Paid(lines), 5000, 9999);
             // Leaving the vehicle instead of stopping it also lets the call begin.
-            lines = Play(Map + Accept + "drive 30\ngoto 500 700 2\nped M_Y_COP Male Cop 540 700 2\nwait 21000\nwalk\nwait 9000\n");
+            lines = Play(Map + Accept + "drive 30\n" + Target + "walk\nwait 9000\n");
             Assert.True(At(lines, "text Stop the vehicle") > 0);
             Assert.True(At(lines, "ringtone 1") > 0);
         }
