@@ -14,7 +14,7 @@ namespace Ass {
         private Vector3 right_target_v;
         private Ped boss;
         private Ped target;
-        private Ped brum;
+        private Ped target_copy;
         private Blip blip_area;
         private Blip blip_target;
         private Blip blip_boss;
@@ -138,8 +138,8 @@ namespace Ass {
                             t_selected = false;
                             selected = false;
                             firstime = true;
-                            if (Exists(brum)) {
-                                brum.NoLongerNeeded();
+                            if (Exists(target_copy)) {
+                                target_copy.NoLongerNeeded();
                             }
                             if (Exists(blip_target)) {
                                 blip_target.Delete();
@@ -182,12 +182,12 @@ namespace Ass {
                     ptype = target.PedType;
                     right_target_v = target.Position;
                     right_target_d = target.Heading;
-                    // brum is a hidden mission-held ped with the target's model and skin, kept as
-                    // a stand-by copy in case the target disappears.
-                    brum = World.CreatePed(target.Model, target.Position.Around(5f));
-                    brum.Skin.Template = target.Skin;
-                    brum.BecomeMissionCharacter();
-                    brum.Visible = false;
+                    // target_copy is a hidden mission-held ped with the target's model and skin,
+                    // kept as a stand-by in case the target disappears.
+                    target_copy = World.CreatePed(target.Model, target.Position.Around(5f));
+                    target_copy.Skin.Template = target.Skin;
+                    target_copy.BecomeMissionCharacter();
+                    target_copy.Visible = false;
                     blip_area.Delete();
                     Game.PreviewRingtone(1);
                     Wait(2200);
@@ -242,7 +242,7 @@ namespace Ass {
                 // position and is revealed only once that spot is off screen.
                 if (t_selected && !Exists(target)) {
                     firstime = false;
-                    target = brum;
+                    target = target_copy;
                     target.Position = right_target_v;
                     {
                         do {
@@ -256,7 +256,7 @@ namespace Ass {
                     target.Heading = right_target_d;
                     // Other non-mission peds within 10 units that share the copy's skin template
                     // are deleted so no duplicate of the target remains visible.
-                    foreach (Ped ped in World.GetPeds(brum.Position, 10f)) {
+                    foreach (Ped ped in World.GetPeds(target_copy.Position, 10f)) {
                         if (Exists(ped) && !ped.isRequiredForMission) {
                             if (ped != target) {
                                 if (ped != Player.Character) {
@@ -305,7 +305,7 @@ namespace Ass {
                             // contract.
                             selected = false;
                             firstime = true;
-                            brum.NoLongerNeeded();
+                            target_copy.NoLongerNeeded();
                             Native.Function.Call("TRIGGER_MISSION_COMPLETE_AUDIO", 1);
                         }
                         // On player death the job ends without payment and the same state is reset
@@ -318,7 +318,7 @@ namespace Ass {
                             isinmission = false;
                             selected = false;
                             firstime = true;
-                            brum.NoLongerNeeded();
+                            target_copy.NoLongerNeeded();
                         }
                     }
                 }
