@@ -22,9 +22,9 @@ namespace Ass {
         private bool t_selected;
         private bool selected;
         private bool isinmission;
-        private bool text;
-        private bool text2;
-        private bool text3;
+        private bool briefing_text;
+        private bool area_text;
+        private bool greeting_text;
         private bool checking;
         private bool firstime = true;
         private Random rand = new Random();
@@ -58,13 +58,13 @@ namespace Ass {
                     boss.Heading = 199f;
                 }
                 if (Player.Character.Position.DistanceTo(boss.Position) < 5f && !isinmission) {
-                    text3 = true;
+                    greeting_text = true;
                     Game.DisplayText("Press Action to accept");
                     // The accept branch runs only while isinmission is false, and isinmission is
                     // set only at its end, so the area search and briefing cannot start twice.
                     if (Game.isGameKeyPressed(GameKey.Action)) {
                         Player.CanControlCharacter = false;
-                        text3 = false;
+                        greeting_text = false;
                         // The last contract's target is dropped so Selecting cannot hand it back.
                         target = null;
                         // Path nodes are loaded so the pavement and street lookups below can
@@ -110,9 +110,9 @@ namespace Ass {
                         Wait(700);
                         boss.Task.PutAwayMobilePhone();
                         boss.Heading = 199f;
-                        // text2 shows the "Here's the area" line through the texts handler for the
-                        // 5 seconds that follow.
-                        text2 = true;
+                        // area_text shows the "Here's the area" line through the texts handler for
+                        // the 5 seconds that follow.
+                        area_text = true;
                         Player.CanControlCharacter = true;
                         boss.Task.StartScenario("Seat_OnWallHangOut", boss.Position);
                         blip_area = Blip.AddBlip(area);
@@ -120,13 +120,13 @@ namespace Ass {
                         blip_area.Color = BlipColor.White;
                         blip_area.Name = "Assasination Area";
                         Wait(5000);
-                        text2 = false;
+                        area_text = false;
                         // Set last so the abort prompt and the target search only begin after the
                         // briefing finishes.
                         isinmission = true;
                     }
                 } else {
-                    text3 = false;
+                    greeting_text = false;
                     // Abort is offered only at the contact and only during a mission; the 10
                     // second wait keeps the same key press from reopening the accept prompt at
                     // once.
@@ -191,9 +191,9 @@ namespace Ass {
                     blip_area.Delete();
                     Game.PreviewRingtone(1);
                     Wait(2200);
-                    // While text is true the texts handler draws the briefing and sets money from
-                    // the target type, so the fee is fixed by the time the call ends.
-                    text = true;
+                    // While briefing_text is true the texts handler draws the briefing and sets
+                    // money from the target type, so the fee is fixed by the time the call ends.
+                    briefing_text = true;
                     if (target.Exists().Equals(true)) {
                         blip_target = target.AttachBlip();
                     }
@@ -224,7 +224,7 @@ namespace Ass {
                     if (Exists(Player.Character.CurrentVehicle)) {
                         Player.Character.CurrentVehicle.FreezePosition = false;
                     }
-                    text = false;
+                    briefing_text = false;
                     t_selected = true;
                 }
                 // While the original target still exists, its last position and heading are
@@ -367,15 +367,15 @@ namespace Ass {
         /// Per-frame drawing handler: briefing text, fee, area hint and the contact's greeting.
         /// </summary>
         public void texts(object sender, GraphicsEventArgs e) {
-            if (text == true) {
+            if (briefing_text == true) {
                 if (pgender == GTA.Gender.Female) {
                     // Only the female check assigns a fee; female peds of any other type get no
                     // fee set here, and money keeps its previous value.
                     if (ptype == PedType.CivFemale || ptype == PedType.Medic || ptype == PedType.Prostitute) {
                         e.Graphics.DrawText("Contact: Your target is a female", System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 1.14f);
-                        // Fees are redrawn every frame while text is true, so the paid amount is
-                        // the last roll before text is cleared; rand.Next excludes the upper
-                        // bound, e.g. 500 to 999.
+                        // Fees are redrawn every frame while briefing_text is true, so the paid
+                        // amount is the last roll before briefing_text is cleared; rand.Next
+                        // excludes the upper bound, e.g. 500 to 999.
                         money = rand.Next(500, 1000);
                     }
                     else {
@@ -458,10 +458,10 @@ namespace Ass {
                     Game.DisplayText("");
                 }
             }
-            if (text2 == true) {
+            if (area_text == true) {
                 e.Graphics.DrawText("Here's the area. It's near " + World.GetStreetName(area) + ". I call you back when you are there.", System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2.5f, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 1.14f);
             }
-            if (text3 == true) {
+            if (greeting_text == true) {
                 e.Graphics.DrawText("Hello Sir. You have to go to the bathroom?", System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2.1f, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 1.14f);
             }
         }
