@@ -11,7 +11,7 @@ namespace Ass {
         private Vector3 boss_position = new Vector3(-259.13f, 701.91f, 2.49f);
         private Vector3 nozone = new Vector3(-731f, 774f, -20f);
         private Vector3 area;
-        private Vector3 right_target_v;
+        private Vector3 target_last_position;
         private Ped boss;
         private Ped target;
         private Ped target_copy;
@@ -30,7 +30,7 @@ namespace Ass {
         private Random rand = new Random();
         private int money;
         private int extra;
-        private float right_target_d;
+        private float target_last_heading;
         private Gender pgender;
         private PedType ptype;
         public Ass() {
@@ -180,8 +180,8 @@ namespace Ass {
                     // may later be removed by the game.
                     pgender = target.Gender;
                     ptype = target.PedType;
-                    right_target_v = target.Position;
-                    right_target_d = target.Heading;
+                    target_last_position = target.Position;
+                    target_last_heading = target.Heading;
                     // target_copy is a hidden mission-held ped with the target's model and skin,
                     // kept as a stand-by in case the target disappears.
                     target_copy = World.CreatePed(target.Model, target.Position.Around(5f));
@@ -230,8 +230,8 @@ namespace Ass {
                 // While the original target still exists, its last position and heading are
                 // refreshed every frame for use by the copy.
                 if (Exists(target) && firstime) {
-                    right_target_v = target.Position;
-                    right_target_d = target.Heading;
+                    target_last_position = target.Position;
+                    target_last_heading = target.Heading;
                     // A target who gets into a vehicle is made a mission character so the game
                     // keeps it.
                     if (target.isInVehicle()) {
@@ -243,7 +243,7 @@ namespace Ass {
                 if (t_selected && !Exists(target)) {
                     firstime = false;
                     target = target_copy;
-                    target.Position = right_target_v;
+                    target.Position = target_last_position;
                     {
                         do {
                             Wait(10);
@@ -253,7 +253,7 @@ namespace Ass {
                     target.Heading -= target.Heading;
                     blip_target = target.AttachBlip();
                     target.Task.WanderAround();
-                    target.Heading = right_target_d;
+                    target.Heading = target_last_heading;
                     // Other non-mission peds within 10 units that share the copy's skin template
                     // are deleted so no duplicate of the target remains visible.
                     foreach (Ped ped in World.GetPeds(target_copy.Position, 10f)) {
