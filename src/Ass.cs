@@ -174,7 +174,7 @@ namespace Ass {
                         do {
                             Wait(10);
                             Selecting();
-                        } while ((target == null));
+                        } while (target == null);
                     }
                     // Gender, type, position and heading are copied now because the live target
                     // may later be removed by the game.
@@ -194,7 +194,7 @@ namespace Ass {
                     // While briefing_text is true the texts handler draws the briefing and sets
                     // money from the target type, so the fee is fixed by the time the call ends.
                     briefing_text = true;
-                    if (target.Exists().Equals(true)) {
+                    if (target.Exists()) {
                         blip_target = target.AttachBlip();
                     }
                     Player.Character.Task.UseMobilePhone();
@@ -337,7 +337,7 @@ namespace Ass {
                     if (Exists(ped)) {
                         if (ped.Position.DistanceTo(Player.Character.Position) > 35f) {
                             if (ped.Position != Player.Character.Position) {
-                                if (!(ped.isInVehicle())) {
+                                if (!ped.isInVehicle()) {
                                     if (!ped.isRequiredForMission) {
                                         target = ped;
                                         selected = true;
@@ -350,7 +350,7 @@ namespace Ass {
             }
             // A target that vanished or boarded a vehicle is rejected and the player is prompted
             // to search again.
-            if (!(Exists(target)) || target.isInVehicle()) {
+            if (!Exists(target) || target.isInVehicle()) {
                 if (Player.Character.isInVehicle()) {
                     Game.DisplayText("Leave the vehicle and check the area");
                 }
@@ -368,7 +368,7 @@ namespace Ass {
         /// </summary>
         public void texts(object sender, GraphicsEventArgs e) {
             if (briefing_text == true) {
-                if (pgender == GTA.Gender.Female) {
+                if (pgender == Gender.Female) {
                     // Only the female check assigns a fee; female peds of any other type get no
                     // fee set here, and money keeps its previous value.
                     if (ptype == PedType.CivFemale || ptype == PedType.Medic || ptype == PedType.Prostitute) {
@@ -382,7 +382,7 @@ namespace Ass {
                         e.Graphics.DrawText("", System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 1.14f);
                     }
                 }
-                if (pgender == GTA.Gender.Male) {
+                if (pgender == Gender.Male) {
                     if (ptype == PedType.GangAlbanian) {
                         e.Graphics.DrawText("Contact: Your target is a male and he's an albanian gang member", System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 1.14f);
                         money = rand.Next(1000, 1500);
@@ -391,7 +391,7 @@ namespace Ass {
                         e.Graphics.DrawText("Contact: Your target is a male and he's a biker", System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 1.14f);
                         money = rand.Next(1000, 1500);
                     }
-                    if (ptype == PedType.CivMale || ptype == PedType.Fireman || ptype == GTA.PedType.Medic) {
+                    if (ptype == PedType.CivMale || ptype == PedType.Fireman || ptype == PedType.Medic) {
                         e.Graphics.DrawText("Contact: Your target is a male", System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 1.14f);
                         money = rand.Next(500, 1000);
                     }
