@@ -110,8 +110,8 @@ namespace Ass {
                         Wait(700);
                         boss.Task.PutAwayMobilePhone();
                         boss.Heading = 199f;
-                        // area_text shows the "Here's the area" line through the texts handler for
-                        // the 5 seconds that follow.
+                        // area_text shows the "Here's the area" line via the texts handler for the
+                        // 5 seconds that follow.
                         area_text = true;
                         Player.CanControlCharacter = true;
                         boss.Task.StartScenario("Seat_OnWallHangOut", boss.Position);
@@ -182,8 +182,8 @@ namespace Ass {
                     ptype = target.PedType;
                     target_last_position = target.Position;
                     target_last_heading = target.Heading;
-                    // target_copy is a hidden mission-held ped with the target's model and skin,
-                    // kept as a stand-by in case the target disappears.
+                    // The copy is a hidden mission-held ped with the target's model and skin, kept as
+                    // a stand-by copy in case the target disappears.
                     target_copy = World.CreatePed(target.Model, target.Position.Around(5f));
                     target_copy.Skin.Template = target.Skin;
                     target_copy.BecomeMissionCharacter();
@@ -191,8 +191,8 @@ namespace Ass {
                     blip_area.Delete();
                     Game.PreviewRingtone(1);
                     Wait(2200);
-                    // While briefing_text is true the texts handler draws the briefing and sets
-                    // money from the target type, so the fee is fixed by the time the call ends.
+                    // While this is true the texts handler draws the briefing and sets money from
+                    // the target type, so the fee is fixed by the time the call ends.
                     briefing_text = true;
                     if (target.Exists()) {
                         blip_target = target.AttachBlip();
@@ -373,9 +373,9 @@ namespace Ass {
                     // fee set here, and money keeps its previous value.
                     if (ptype == PedType.CivFemale || ptype == PedType.Medic || ptype == PedType.Prostitute) {
                         e.Graphics.DrawText("Contact: Your target is a female", System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / 2, System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height / 1.14f);
-                        // Fees are redrawn every frame while briefing_text is true, so the paid
-                        // amount is the last roll before briefing_text is cleared; rand.Next
-                        // excludes the upper bound, e.g. 500 to 999.
+                        // Fees are redrawn every frame while the briefing shows, so the paid amount is
+                        // the last roll before it is cleared; rand.Next excludes the upper
+                        // bound, e.g. 500 to 999.
                         money = rand.Next(500, 1000);
                     }
                     else {
